@@ -40,6 +40,7 @@ public class AdMobIntegration : MonoBehaviour
         // Event Set
         AndroidAdMobController.instance.OnInterstitialOpened += OnInterstisialsOpen;
 
+        banner = AndroidAdMobController.instance.CreateAdBanner(TextAnchor.LowerCenter, GADBannerSize.BANNER);
         HideBanner();
 
     }
@@ -79,7 +80,7 @@ public class AdMobIntegration : MonoBehaviour
 
     public void HideBanner()
     {
-       
+        banner.Hide();
     }
   
 }
